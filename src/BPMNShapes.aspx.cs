@@ -10,6 +10,7 @@ using Syncfusion.JavaScript.DataVisualization.Models;
 using Syncfusion.JavaScript.DataVisualization.DiagramEnums;
 using Syncfusion.JavaScript.DataVisualization.Models.Diagram;
 using Syncfusion.JavaScript.Web;
+using Label = Syncfusion.JavaScript.DataVisualization.Models.Diagram.Label;
 
 
 namespace WebApplication2
