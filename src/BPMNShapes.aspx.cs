@@ -79,7 +79,7 @@ namespace WebApplication2
             symbolpalette.PaletteItemHeight = 45;
             symbolpalette.PaletteItemWidth = 45;
             // Items show icons only, which is why the main labels created for them carry no text.
-            symbolpalette.SelectedPaletteName = "BPMN Shapes";
+            symbolpalette.SelectedPaletteName = "Basic Shapes";
             symbolpalette.ShowPaletteItemText = false;
             // Must equal the diagram control's ID, or items cannot be dropped onto it.
             symbolpalette.DiagramId = "Diagram1";

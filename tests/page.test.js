@@ -50,7 +50,7 @@ test("selection changes reach the page's function", () => {
 test("the palette lists six icons for the diagram", () => {
     const { palettes, ...settings } = model("ejSymbolPalette");
     assert.deepStrictEqual(settings, { width: "250px", height: "100%", paletteItemWidth: 45, paletteItemHeight: 45,
-        selectedPaletteName: "BPMN Shapes", showPaletteItemText: false, diagramId: "Diagram1" });
+        selectedPaletteName: "Basic Shapes", showPaletteItemText: false, diagramId: "Diagram1" });
     assert.deepStrictEqual(palettes.map(p => [p.name, p.expanded]), [["Basic Shapes", true]]);
     assert.deepStrictEqual(palettes[0].items.map(item => item.name),
         ["Triangle", "cancelboundary", "compensationboundary", "EscalationBoundary", "errorEnd", "ScriptTaskIcon"]);
