@@ -23,7 +23,7 @@ namespace WebApplication2
         /// </summary>
         protected void Page_Load(object sender, EventArgs e)
         {
-            if ((!IsPostBack))
+            if (!IsPostBack)
             {
                 InitializePalette();
             }
@@ -166,7 +166,7 @@ namespace WebApplication2
             label.FontColor = "black";
             label.Name = "mainLabel";
             node.Labels.Add(label);
-            if (identifierLabel == true)
+            if (identifierLabel)
             {
 
                 label = new Label();
