@@ -30,25 +30,25 @@ namespace WebApplication2
 
             // Node names are the keys the connector uses in SourceNode and TargetNode. Renaming a
             // node here means changing the connector too.
-            BasicShape node4 = CreateNode("NewIdea"
+            BasicShape nodeNewIdea = CreateNode("NewIdea"
                 , 150
                 , 60
                 , "Manager");
             // Offsets place the node's centre. With a width of 150, this box spans x 125 to 275,
             // and the next one spans 325 to 475, leaving a 50 gap for the connector.
-            node4.OffsetX = 200;
-            node4.OffsetY = 100;
+            nodeNewIdea.OffsetX = 200;
+            nodeNewIdea.OffsetY = 100;
 
-            Diagram1.Model.Nodes.Add(node4);
+            Diagram1.Model.Nodes.Add(nodeNewIdea);
 
-            BasicShape node3 = CreateNode("Meeting"
+            BasicShape nodeMeeting = CreateNode("Meeting"
              , 150
              , 60
              , "ProjectManager");
-            node3.OffsetX = 400;
-            node3.OffsetY = 100;
+            nodeMeeting.OffsetX = 400;
+            nodeMeeting.OffsetY = 100;
 
-            Diagram1.Model.Nodes.Add(node3);
+            Diagram1.Model.Nodes.Add(nodeMeeting);
             Connector connector = new Connector();
             connector.Name = "samsa";
             Label label = new Label();
@@ -92,7 +92,7 @@ namespace WebApplication2
             Palette basicShapePalette = new Palette("Basic Shapes");
             basicShapePalette.Expanded = true;
 
-            BasicShape node5 = CreateNodes("Triangle", "M200,10"
+            BasicShape nodeTriangle = CreateNodes("Triangle", "M200,10"
                 + " L250,190"
                 + " L160,210 Z"
             + " M200,10"
@@ -110,36 +110,36 @@ namespace WebApplication2
               , null);
             BasicShape nodeerrorEnd = CreateNodes("errorEnd", "M30.708,49.001c-10.087,0-18.293-8.207-18.293-18.294s8.206-18.294,18.293-18.294C40.794,12.413,49,20.62,49,30.707S40.794,49.001,30.708,49.001z M30.708,13.413c-9.535,0-17.293,7.758-17.293,17.294s7.758,17.294,17.293,17.294S48,40.243,48,30.707S40.243,13.413,30.708,13.413zM30.709,47.003c-8.985,0-16.295-7.311-16.295-16.296s7.31-16.296,16.295-16.296c8.984,0,16.294,7.311,16.294,16.296S39.693,47.003,30.709,47.003z M30.709,15.411c-8.434,0-15.295,6.861-15.295,15.296s6.861,15.296,15.295,15.296s15.294-6.861,15.294-15.296S39.143,15.411,30.709,15.411zM30.707,61.414L0,30.707L30.707,0l30.708,30.707L30.707,61.414z M1.414,30.707L30.707,60l29.294-29.293L30.707,1.414L1.414,30.707z"
               , null);
-            BasicShape nodelinkthrowing =  CreateNodes("linkcatching", "M30.708,12.413c-10.087,0-18.293,8.207-18.293,18.294s8.206,18.294,18.293,18.294C40.794,49.001,49,40.794,49,30.707S40.794,12.413,30.708,12.413z M30.708,48.001c-9.535,0-17.293-7.758-17.293-17.294s7.758-17.294,17.293-17.294C40.242,13.413,48,21.171,48,30.707S40.242,48.001,30.708,48.001zM30.708,14.089c-9.163,0-16.618,7.455-16.618,16.618s7.455,16.618,16.618,16.618c9.162,0,16.616-7.455,16.616-16.618S39.87,14.089,30.708,14.089z M30.708,46.325c-8.612,0-15.618-7.006-15.618-15.618s7.006-15.618,15.618-15.618c8.61,0,15.616,7.006,15.616,15.618S39.318,46.325,30.708,46.325zM30.707,0L0,30.707l30.707,30.707l30.707-30.707L30.707,0z M1.414,30.707L30.707,1.414L60,30.707L30.707,60L1.414,30.707zM32.853,24.201v3.628H19.141v5.756h13.712v3.628l11.27-6.506L32.853,24.201z M20.141,32.585v-3.756h13.712v-2.896l8.27,4.773l-8.27,4.773v-2.896H20.141z"
+            BasicShape nodelinkcatching = CreateNodes("linkcatching", "M30.708,12.413c-10.087,0-18.293,8.207-18.293,18.294s8.206,18.294,18.293,18.294C40.794,49.001,49,40.794,49,30.707S40.794,12.413,30.708,12.413z M30.708,48.001c-9.535,0-17.293-7.758-17.293-17.294s7.758-17.294,17.293-17.294C40.242,13.413,48,21.171,48,30.707S40.242,48.001,30.708,48.001zM30.708,14.089c-9.163,0-16.618,7.455-16.618,16.618s7.455,16.618,16.618,16.618c9.162,0,16.616-7.455,16.616-16.618S39.87,14.089,30.708,14.089z M30.708,46.325c-8.612,0-15.618-7.006-15.618-15.618s7.006-15.618,15.618-15.618c8.61,0,15.616,7.006,15.616,15.618S39.318,46.325,30.708,46.325zM30.707,0L0,30.707l30.707,30.707l30.707-30.707L30.707,0z M1.414,30.707L30.707,1.414L60,30.707L30.707,60L1.414,30.707zM32.853,24.201v3.628H19.141v5.756h13.712v3.628l11.27-6.506L32.853,24.201z M20.141,32.585v-3.756h13.712v-2.896l8.27,4.773l-8.27,4.773v-2.896H20.141z"
               , null);
 
 
-            Node myNode = CreateNodes(
+            Node nodeScriptTaskIcon = CreateNodes(
                              "ScriptTaskIcon",
                              "M16.495,18.618H1.998l0.571-0.792c1.149-1.595,2.944-4.524,2.868-5.595 c-0.048-0.667-0.724-1.661-1.378-2.622c-0.815-1.198-1.584-2.33-1.584-3.335c0-1.778,3.827-5.545,4.595-6.282l0.145-0.14h14.478 l-0.544,0.785c-1.11,1.601-2.872,4.546-2.872,5.637c0,0.697,0.75,1.8,1.411,2.773c0.762,1.119,1.481,2.178,1.549,3.113 c0.127,1.799-3.806,5.582-4.596,6.323L16.495,18.618z M3.929,17.618h12.169c1.807-1.717,4.206-4.438,4.139-5.387 c-0.048-0.667-0.724-1.661-1.377-2.622c-0.815-1.198-1.585-2.33-1.585-3.335c0-1.361,1.638-4.061,2.524-5.422H7.617 C5.849,2.575,3.474,5.307,3.474,6.274c0,0.697,0.75,1.8,1.412,2.773c0.762,1.119,1.481,2.178,1.548,3.113 C6.532,13.537,4.849,16.248,3.929,17.618z M7.145,13.751h8.903v1.013H7.145V13.751z M16.048,10.441H7.145v1.013h8.903V10.441z M16.048,7.477H7.145V8.49h8.903V7.477z M16.048,4.117H7.145v1.012h8.903V4.117z",
                              "white", true);
             // Overrides the 40 by 40 size and the offset set in CreateNodes, so this icon is drawn
             // smaller than the other palette items.
-            myNode.Width = 30;
-            myNode.Height = 30;
-            myNode.OffsetX = 150;
-            myNode.OffsetY = 250;
+            nodeScriptTaskIcon.Width = 30;
+            nodeScriptTaskIcon.Height = 30;
+            nodeScriptTaskIcon.OffsetX = 150;
+            nodeScriptTaskIcon.OffsetY = 250;
 
             // Extra drop size carried with the node as AddInfo. The 30 by 30 palette size above is
             // unaffected.
-            myNode.AddInfo = new Dictionary<string, object>()
+            nodeScriptTaskIcon.AddInfo = new Dictionary<string, object>()
             {
             {"DropWidth",120},
             {"DropHeight",60},
             };
 
             // Palette order follows this append order.
-            basicShapePalette.AppendChild(node5);
+            basicShapePalette.AppendChild(nodeTriangle);
             basicShapePalette.AppendChild(nodecancelboundary);
             basicShapePalette.AppendChild(nodecompensationboundary);
             basicShapePalette.AppendChild(nodeescalationboundary);
             basicShapePalette.AppendChild(nodeerrorEnd);
-            basicShapePalette.AppendChild(myNode);
+            basicShapePalette.AppendChild(nodeScriptTaskIcon);
             return basicShapePalette;
 
         }
