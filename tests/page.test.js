@@ -56,7 +56,7 @@ test("the palette lists six icons for the diagram", () => {
         ["Triangle", "cancelboundary", "compensationboundary", "EscalationBoundary", "errorEnd", "ScriptTaskIcon"]);
 });
 
-test("palette items follow their CreateNodes overload", () => {
+test("palette items follow their CreatePathNode overload", () => {
     const items = model("ejSymbolPalette").palettes[0].items;
     for (const { shape, width, height, offsetX, offsetY, borderWidth, fillColor, labels } of items.slice(0, 5))
         assert.deepStrictEqual({ shape, width, height, offsetX, offsetY, borderWidth, fillColor, labels },
